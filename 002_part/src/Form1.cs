@@ -9,7 +9,15 @@ namespace 简单计算器
 {
 	public partial class Form1 : Form
 	{
-		
+		private TextBox _TextBox1;
+		private TextBox _TextBox2;
+		private TextBox _TextBox3;
+		private TextBox _TextBox4;
+		private Label _Label1;
+		private Label _Label2;
+		private Button _Button1;
+		private Button _Button2;
+		private System.ComponentModel.IContainer components;
 
 		public static void Main()
 		{
@@ -148,12 +156,10 @@ namespace 简单计算器
 			set
 			{
 				if (_Button2 != null)
-				{
-				}
+					_Button2.Click -= Button2_Click;
 				_Button2 = value;
 				if (_Button2 != null)
-				{
-				}
+					_Button2.Click += Button2_Click;
 			}
 			get
 			{
@@ -281,6 +287,11 @@ namespace 简单计算器
 						break;
 					}
 			}
+		}
+
+		private void Button2_Click(object sender, EventArgs e)
+		{
+			Close();
 		}
 	}
 }
