@@ -23,6 +23,7 @@ namespace Tests
 		{
 			Assert.Equal("1010", Convert("10"));
 			Assert.Equal("11111111", Convert("255"));
+			Assert.Equal("-11", Convert("-3"));
 		}
 
 		[Fact]
@@ -58,9 +59,10 @@ namespace Tests
 		}
 
 		[Fact]
-		public void UnknownOperatorLeavesResult()
+		public void UnknownOperatorOrNoNumberClearsResult()
 		{
-			Assert.Equal("unchanged", Calculate("6", "%", "3"));
+			Assert.Equal("", Calculate("6", "%", "3"));
+			Assert.Equal("", Calculate("", "+", "3"));
 		}
 
 		[Fact]

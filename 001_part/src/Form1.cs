@@ -152,7 +152,7 @@ namespace 进制转换
             System.String temp, result, tempData, returnValue = default(System.String);
             int i;
             double data;
-            if (Strings.InStr(1, Conversions.ToString(inputdata), ".", CompareMethod.Binary) != 0)
+            if (Strings.InStr(1, Conversions.ToString(inputdata), System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, CompareMethod.Binary) != 0)
             {
                 //小数点
                 Interaction.MsgBox("只有整数能够被转换", MsgBoxStyle.Critical, null);
@@ -160,11 +160,11 @@ namespace 进制转换
             else
             {
                 result = "";
-                data = inputdata;
+                data = Math.Abs(inputdata);
                 do
                 {
                     data = data / 2;
-                    if (Strings.InStr(1, Conversions.ToString(data), ".", CompareMethod.Binary) != 0)
+                    if (Strings.InStr(1, Conversions.ToString(data), System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, CompareMethod.Binary) != 0)
                     {
                         result = result + "1";
                         data = Conversions.ToDouble(Strings.Format(data, "#0"));
@@ -192,7 +192,7 @@ namespace 进制转换
                     tempData = tempData + temp;
                 }
                 result = tempData;
-                returnValue = result;
+                returnValue = (inputdata < 0 ? "-" : "") + result;
             }
             return returnValue;
             //相当于从最后余数到第一个余数

@@ -259,6 +259,9 @@ namespace 简单计算器
 
 		private void Button1_Click(object sender, EventArgs e)
 		{
+			TextBox4.Text = "";
+			if (!Information.IsNumeric(TextBox1.Text) || !Information.IsNumeric(TextBox3.Text))
+				return;
 			double a = Conversions.ToDouble(TextBox1.Text);
 			double b = Conversions.ToDouble(TextBox3.Text);
 			switch (Conversions.ToChar(TextBox2.Text))
