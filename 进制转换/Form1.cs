@@ -149,7 +149,7 @@ namespace 进制转换
 
         public System.String DecToBin(double inputdata)
         {   // 10进制到2进制
-            System.String temp, result, tempData, returnValue = default(System.String);
+            System.String result, tempData, returnValue = default(System.String);
             int i;
             double data;
             if (Strings.InStr(1, Conversions.ToString(inputdata), System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, CompareMethod.Binary) != 0)
@@ -186,10 +186,9 @@ namespace 进制转换
                 while (true);
                 //反序处理
                 tempData = "";
-                for (i = Strings.Len(result); i >= 1; i += -1)
+                for (i = Strings.Len(result); i >= 1; i--)
                 {
-                    temp = Strings.Mid(result, i, 1);
-                    tempData = tempData + temp;
+                    tempData = tempData + Strings.Mid(result, i, 1);
                 }
                 result = tempData;
                 returnValue = (inputdata < 0 ? "-" : "") + result;
